@@ -13,23 +13,18 @@ public class steeringWheels : MonoBehaviour, IPointerDownHandler, IDragHandler, 
 	// Degrees per second back toward 0 once released.
 	public float releaseSpeed = 300f;
 	private bool held;
-	private float pressAngle;
-	private float turned;
 	private float lastPointer;
 
 	public void OnPointerDown (PointerEventData eventData) {
 		held = true;
-		pressAngle = angle;
-		turned = 0;
 		lastPointer = PointerAngle (eventData.position);
 	}
 
 	public void OnDrag (PointerEventData eventData) {
 		// Screen y points up, so a clockwise turn lowers the pointer's angle round the centre.
 		float pointer = PointerAngle (eventData.position);
-		turned += Mathf.DeltaAngle (pointer, lastPointer);
+		angle = Mathf.Clamp (angle + Mathf.DeltaAngle (pointer, lastPointer), -maximumAngle, maximumAngle);
 		lastPointer = pointer;
-		angle = Mathf.Clamp (pressAngle + turned, -maximumAngle, maximumAngle);
 	}
 
 	public void OnPointerUp (PointerEventData eventData) {
