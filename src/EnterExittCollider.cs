@@ -330,6 +330,7 @@ public class EnterExittCollider : MonoBehaviour
 			collisionSound.Play();
 			// Each hit removes 0.04; on a 0 to 1 slider, a full bar lasts 25 hits.
 			healthBar.value -=  0.04f; 
+			if (healthBar.value <= 0) isDied = true;
 			speed2 = 0;
 			Debug.Log("Collided");
 			

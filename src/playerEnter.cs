@@ -255,7 +255,7 @@ public class playerEnter : MonoBehaviour {
         {
             // Death with too few deliveries also ends the game; the ranges stop one below the
             // count that shows results after death.
-            if (counter1 == 1 || counter2==1 || counter3 == 1 || (counter4 >= 1 && counter4<=2) || (counter5 >= 1 && counter5 <= 3) || (counter6 >= 1 && counter6 <= 4) || (counter7 >= 1 && counter7 <= 5) || (counter8 >= 1 && counter8 <= 6))
+            if (counter1 == 1 || counter2==1 || counter3 == 1 || (counter4 >= 1 && counter4<=2) || (counter5 >= 1 && counter5 <= 3) || (counter6 >= 1 && counter6 <= 4) || (counter7 >= 1 && counter7 <= 5) || (counter8 >= 1 && counter8 <= 5))
             {
                 Application.LoadLevel("GameOver");
             }
