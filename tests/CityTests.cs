@@ -6,7 +6,7 @@ public class CityTests : EngineTest
 	[Fact]
 	public void TrafficCarStandsFiveSecondsWhenTheAmbulanceHitsIt()
 	{
-		CarStop2 stop = Scene<CarStop2>("traffic car");
+		CarStop2 stop = Scenes.Wire<CarStop2>("traffic car");
 		fixdptfly drive = stop.gameObject.AddComponent<fixdptfly>();
 		Frames(60);
 		Assert.Equal(drive.speed, stop.transform.position.z, 2);
@@ -22,18 +22,16 @@ public class CityTests : EngineTest
 		Assert.True(stop.transform.position.z > 2 * drive.speed + 0.5f);
 	}
 
+	Scenes.City city;
 	EnterExittCollider car;
-	Collider player;
 	playerEnter hospital;
 
 	void City(int level)
 	{
 		Levels.Level = Levels.checklevel = level;
-		car = Scene<EnterExittCollider>("ambulance");
-		car.gameObject.tag = "Player";
-		car.healthBar.value = 1;
-		player = car.gameObject.AddComponent<Collider>();
-		hospital = Scene<playerEnter>("hospital");
+		city = new Scenes.City();
+		car = city.car;
+		hospital = city.hospital;
 		Engine.Frame();
 	}
 
@@ -42,7 +40,7 @@ public class CityTests : EngineTest
 		for (int i = 0; i < count; i++)
 		{
 			pickup1.patientPicked = true;
-			hospital.gameObject.SendMessage("OnTriggerEnter", player);
+			hospital.gameObject.SendMessage("OnTriggerEnter", city.player);
 		}
 	}
 

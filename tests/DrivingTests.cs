@@ -4,14 +4,16 @@ using Xunit;
 
 public class DrivingTests : EngineTest
 {
+	readonly Scenes.City city;
 	readonly EnterExittCollider car;
 	readonly gearbox gears;
 
 	public DrivingTests()
 	{
-		car = Scene<EnterExittCollider>("ambulance");
-		car.healthBar.value = 1;
-		gears = Scene<gearbox>("gears");
+		steeringWheels.angle = 0;
+		city = new Scenes.City();
+		car = city.car;
+		gears = city.gears;
 		Engine.Frame();
 	}
 
@@ -123,10 +125,7 @@ public class DrivingTests : EngineTest
 	[Fact]
 	public void WheelTurnsTheMovingAmbulanceOppositeWaysInDriveAndReverseAndComesBack()
 	{
-		car.gameObject.AddComponent<Rotation>();
-		steeringWheels.angle = 0;
-		steeringWheels wheel = car.steer1.AddComponent<steeringWheels>();
-		wheel.transform.position = new Vector3(100, 100, 0);
+		steeringWheels wheel = city.wheel;
 		gears.gearD();
 		car.speedDown();
 		wheel.OnPointerDown(At(200, 100));
@@ -148,13 +147,13 @@ public class DrivingTests : EngineTest
 	[Fact]
 	public void WheelStopsAtItsMaximum()
 	{
-		steeringWheels.angle = 0;
-		steeringWheels wheel = Scene<steeringWheels>();
-		wheel.OnPointerDown(At(1, 0));
-		foreach (var (x, y) in new[] { (0, -1), (-1, 0), (0, 1), (1, 0), (0, -1) })
+		steeringWheels wheel = city.wheel;
+		// Round its centre at (100, 100): a quarter turn clockwise at a time, five times.
+		wheel.OnPointerDown(At(150, 100));
+		foreach (var (x, y) in new[] { (100, 50), (50, 100), (100, 150), (150, 100), (100, 50) })
 			wheel.OnDrag(At(x, y));
 		Assert.Equal(wheel.maximumAngle, steeringWheels.angle);
-		wheel.OnDrag(At(1, 0));
+		wheel.OnDrag(At(150, 100));
 		Assert.Equal(wheel.maximumAngle - 90, steeringWheels.angle, 3);
 	}
 }

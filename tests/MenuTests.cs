@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class MenuTests : EngineTest
@@ -9,7 +8,7 @@ public class MenuTests : EngineTest
 	[Fact]
 	public void MainMenuPlaysThemeOpensLinksQuitsAndAsksForScenes()
 	{
-		MenuButtonScripts menu = Scene<MenuButtonScripts>();
+		MenuButtonScripts menu = Scenes.MainMenu();
 		Engine.Frame();
 		Assert.True(menu.themee.isPlaying);
 		Assert.Equal(ScreenOrientation.Landscape, Screen.orientation);
@@ -29,7 +28,7 @@ public class MenuTests : EngineTest
 		Engine.Frame();
 		Assert.Equal("level", Application.loadedLevelName);
 
-		Scene<MenuButtonScripts>().FreeRide();
+		Scenes.MainMenu().FreeRide();
 		Engine.Frame();
 		Assert.Equal("freeFree", Application.loadedLevelName);
 	}
@@ -39,13 +38,10 @@ public class MenuTests : EngineTest
 	{
 		PlayerPrefs.SetInt("levelScore1", 3);
 		PlayerPrefs.SetInt("levelScore4", 2);
-		kchB stars = Scene<kchB>();
-		foreach (var field in typeof(kchB).GetFields())
-			((GameObject)field.GetValue(stars)).SetActive(false);
-		LevelLockUnlock locks = Scene<LevelLockUnlock>();
-		foreach (var field in typeof(LevelLockUnlock).GetFields())
-			((Selectable)field.GetValue(locks)).interactable = false;
-		Levels levels = Scene<Levels>();
+		Scenes.LevelSelect scene = new Scenes.LevelSelect();
+		kchB stars = scene.stars;
+		LevelLockUnlock locks = scene.locks;
+		Levels levels = scene.levels;
 		Engine.Frame();
 
 		Assert.True(stars.star1o1.activeSelf && stars.star1o2.activeSelf && stars.star1o3.activeSelf);
@@ -63,10 +59,8 @@ public class MenuTests : EngineTest
 		Assert.Equal(3, Levels.Level);
 		Assert.Equal(3, Levels.checklevel);
 
-		LevelButtonScript back = Scene<LevelButtonScript>();
-		Engine.Frame();
-		Assert.True(back.themee.isPlaying);
-		back.backMenu();
+		Assert.True(scene.back.themee.isPlaying);
+		scene.back.backMenu();
 		Engine.Frame();
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
