@@ -64,4 +64,70 @@ public class MenuTests : EngineTest
 		Engine.Frame();
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
+
+	[Fact]
+	public void MuteButtonsAndSoundChoiceReachTheNextScenesListener()
+	{
+		MenuButtonScripts menu = Scenes.MainMenu();
+		menuscript sound = Scenes.Wire<menuscript>("sound");
+		AudioListener menuListener = sound.playercamera.AddComponent<AudioListener>();
+		Engine.Frame();
+		menu.mute2();
+		Assert.True(AudioListener.pause);
+		Assert.True(menu.mutebtn2.activeSelf && !menu.mutebtn1.activeSelf);
+		menu.mute1();
+		Assert.False(AudioListener.pause);
+		Assert.True(menu.mutebtn1.activeSelf && !menu.mutebtn2.activeSelf);
+
+		// soundOn turns the sound off: the names are inverted.
+		sound.soundOn();
+		Assert.False(menuListener.enabled);
+		menu.Play();
+		Engine.Frame();
+		AudioListener listener = Scenes.Wire<mute>().sound.AddComponent<AudioListener>();
+		Engine.Frame();
+		Assert.False(listener.enabled);
+
+		Scenes.MainMenu();
+		sound = Scenes.Wire<menuscript>("sound");
+		sound.playercamera.AddComponent<AudioListener>();
+		Engine.Frame();
+		sound.soundOff();
+		sound.rateus();
+		Assert.StartsWith(Store, Application.openedURL);
+		Scenes.MainMenu().Play();
+		Engine.Frame();
+		listener = Scenes.Wire<mute>().sound.AddComponent<AudioListener>();
+		listener.enabled = false;
+		Engine.Frame();
+		Assert.True(listener.enabled);
+	}
+
+	[Fact]
+	public void AdButtonsReachThePluginFoundByName()
+	{
+		AdmobVNTIS ads = new GameObject("AdmobVNTISObject").AddComponent<AdmobVNTIS>();
+		AdmobVNTIS_Interstitial interstitial = new GameObject("AdmobVNTISInterstitialObject").AddComponent<AdmobVNTIS_Interstitial>();
+		GameObject show = Scenes.Wire<clickToShowBanner>().gameObject;
+		GameObject hide = Scenes.Wire<clickToHideBanner>().gameObject;
+		GameObject margin = Scenes.Wire<clickToShowMargin>().gameObject;
+		GameObject align = Scenes.Wire<clickToShowMarginAndThenAlign>().gameObject;
+		GameObject rules = Scenes.Wire<clickToShowRules>().gameObject;
+		GameObject load = Scenes.Wire<clicktoloadinterstitial>().gameObject;
+		Engine.Frame();
+
+		show.SendMessage("OnMouseDown");
+		Assert.True(ads.bannerShown);
+		hide.SendMessage("OnMouseDown");
+		Assert.False(ads.bannerShown);
+		margin.SendMessage("OnMouseDown");
+		Assert.Equal((0.3f, 0.3f), (ads.marginX, ads.marginY));
+		rules.SendMessage("OnMouseDown");
+		Assert.Equal(new[] { AdmobVNTIS.Rules.ALIGN_PARENT_LEFT, AdmobVNTIS.Rules.CENTER_VERTICAL }, ads.rules);
+		align.SendMessage("OnMouseDown");
+		Assert.Equal((0.1f, 0f), (ads.marginX, ads.marginY));
+		Assert.Equal(new[] { AdmobVNTIS.Rules.ALIGN_PARENT_BOTTOM }, ads.rules);
+		load.SendMessage("OnMouseDown");
+		Assert.Equal(1, interstitial.interstitialsAsked);
+	}
 }
