@@ -57,9 +57,7 @@ public class CityTests : EngineTest
 		Hit(24);
 		Frames(10);
 		Assert.Equal("", Application.loadedLevelName);
-		Hit(1);
-		Engine.Frame();
-		Assert.Equal("GameOver", Application.loadedLevelName);
+		AssertLoads("GameOver", () => Hit(1));
 	}
 
 	[Theory]
@@ -147,25 +145,17 @@ public class CityTests : EngineTest
 		Assert.False(buttons.PausePanel.activeSelf);
 
 		buttons.Pause();
-		buttons.Restart();
-		Engine.Frame();
+		AssertLoads("level", buttons.Restart);
 		Assert.Equal(1f, Time.timeScale);
-		Assert.Equal("level", Application.loadedLevelName);
-		buttons.Menu();
-		Engine.Frame();
-		Assert.Equal("MainMenu", Application.loadedLevelName);
+		AssertLoads("MainMenu", buttons.Menu);
 	}
 
 	[Fact]
 	public void GameOverRestartsOrGoesToMenu()
 	{
 		GameOverButtonScript buttons = Scenes.Wire<GameOverButtonScript>();
-		buttons.Restart();
-		Engine.Frame();
-		Assert.Equal("level", Application.loadedLevelName);
-		buttons.Menu();
-		Engine.Frame();
-		Assert.Equal("MainMenu", Application.loadedLevelName);
+		AssertLoads("level", buttons.Restart);
+		AssertLoads("MainMenu", buttons.Menu);
 	}
 
 	[Fact]

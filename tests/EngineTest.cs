@@ -12,6 +12,14 @@ public abstract class EngineTest
 		Engine.Reset();
 	}
 
+	/// <summary>A press, then the frame at whose end the scene it asked for is loaded.</summary>
+	protected static void AssertLoads(string level, System.Action press)
+	{
+		press();
+		Engine.Frame();
+		Assert.Equal(level, Application.loadedLevelName);
+	}
+
 	protected static void Frames(int count, float step = 1f / 60)
 	{
 		for (int i = 0; i < count; i++)

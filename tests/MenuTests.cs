@@ -28,9 +28,7 @@ public class MenuTests : EngineTest
 		Engine.Frame();
 		Assert.Equal("level", Application.loadedLevelName);
 
-		Scenes.MainMenu().FreeRide();
-		Engine.Frame();
-		Assert.Equal("freeFree", Application.loadedLevelName);
+		AssertLoads("freeFree", Scenes.MainMenu().FreeRide);
 	}
 
 	[Fact]
@@ -60,9 +58,7 @@ public class MenuTests : EngineTest
 		Assert.Equal(3, Levels.checklevel);
 
 		Assert.True(scene.back.themee.isPlaying);
-		scene.back.backMenu();
-		Engine.Frame();
-		Assert.Equal("MainMenu", Application.loadedLevelName);
+		AssertLoads("MainMenu", scene.back.backMenu);
 	}
 
 	[Fact]
