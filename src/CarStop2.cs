@@ -26,7 +26,7 @@ public class CarStop2 : MonoBehaviour {
 			{
 				GetComponent<fixdptfly>().enabled = true;
 			checkTime = 0;
-			Check = true;
+			Check = false;
 			}
 		
 		}

@@ -208,7 +208,7 @@ public class EnterExittCollider : MonoBehaviour
 		{
 			carmove();
 		}
-		if ( speed2 >  0.25f)
+		if (gearbox.gear == 0 && speed2 >  0.25f)
 		{
 			carmovebackward();
 		}
@@ -230,11 +230,11 @@ public class EnterExittCollider : MonoBehaviour
 		{
 			// The brake works at 3 per frame, thirty times the coast rate, so stopping from -30
 			// takes about 10 frames.
-			transform.Translate (Vector3.forward * (speed2 = speed2 + 3f) * Time.deltaTime);
+			transform.Translate (Vector3.forward * (speed2 = Mathf.Min(speed2 + 3f, 0)) * Time.deltaTime);
 		}
 		if (speed2 > 0.2f)
 		{
-			transform.Translate (Vector3.forward * (speed2 = speed2 - 3f) * Time.deltaTime);
+			transform.Translate (Vector3.forward * (speed2 = Mathf.Max(speed2 - 3f, 0)) * Time.deltaTime);
 		}
 		if (speed2<0.25f && speed2>-0.25f)
 		{

@@ -25,14 +25,14 @@ public class MenuButtonScripts : MonoBehaviour {
 	/// mute1 and mute2 swap which of the two buttons is shown.
 	/// </summary>
 	public void mute1(){
-		camera1.GetComponent<AudioListener> ().enabled = false;
+		camera1.GetComponent<AudioListener> ().enabled = true;
 		mutebtn2.SetActive(false);
 		mutebtn1.SetActive(true);
 		AudioListener.pause = false;
 	}
 
 	public void mute2(){
-		camera1.GetComponent<AudioListener> ();
+		camera1.GetComponent<AudioListener> ().enabled = false;
 		// AudioListener.pause is global, so it silences every audio source until it is cleared.
 		AudioListener.pause = true;
 		mutebtn2.SetActive(true);

@@ -44,12 +44,10 @@ public class playerEnter : MonoBehaviour {
     {
         // picked is never cleared in this code, so once any patient is picked this trigger keeps
         // counting on later entries.
-        if (pickup1.picked||pickup1.patientPicked)
+        if ((pickup1.picked||pickup1.patientPicked) && coll.gameObject.tag == "Player")
         {
             if (coll.gameObject.tag == "Player")
             {
-                // Only levels 1 to 4 are inside the Player tag check; levels 5 to 8 count on any
-                // collider that enters.
                 isExit.SetActive(true);
                 if (Levels.checklevel == 1)
                 {

@@ -76,6 +76,8 @@ namespace UnityEngine
 		public const float Rad2Deg = 180 / (float)System.Math.PI;
 
 		public static float Clamp(float value, float min, float max) { return System.Math.Clamp(value, min, max); }
+		public static float Min(float a, float b) { return System.Math.Min(a, b); }
+		public static float Max(float a, float b) { return System.Math.Max(a, b); }
 		public static float Atan2(float y, float x) { return System.MathF.Atan2(y, x); }
 		public static float MoveTowards(float current, float target, float maxDelta) { return current + Clamp(target - current, -maxDelta, maxDelta); }
 		public static float DeltaAngle(float current, float target) { return System.MathF.IEEERemainder(target - current, 360); }

@@ -66,6 +66,10 @@ public class CityTests : EngineTest
 	public void DyingOneDeliveryShortShowsTheResultScreenThenTheLevelSelect(int level, int deliveries)
 	{
 		City(level);
+		// A traffic car entering with a patient on board counts nothing and keeps the hospital open.
+		pickup1.patientPicked = true;
+		hospital.gameObject.SendMessage("OnTriggerEnter", new GameObject("traffic car").AddComponent<Collider>());
+		Assert.True(hospital.isEnter.activeSelf);
 		Deliver(deliveries);
 		Hit(25);
 		Engine.Frame();

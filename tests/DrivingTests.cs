@@ -54,12 +54,13 @@ public class DrivingTests : EngineTest
 	{
 		gears.gearR();
 		car.speedDown();
-		Frames(30);
+		Frames(25);
 		car.speedUp();
 		car.breakDown();
 		Assert.True(car.brakesound.isPlaying);
+		// From 4.9, which the brake's step of 3 does not divide, it stops at rest and does not reverse.
 		Frames(2);
-		Assert.True(EnterExittCollider.speed2 <= 0.2f);
+		Assert.Equal(0.2f, EnterExittCollider.speed2);
 		car.breakUp();
 		Assert.False(car.brakesound.isPlaying);
 

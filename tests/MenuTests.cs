@@ -73,6 +73,7 @@ public class MenuTests : EngineTest
 		Assert.True(menu.mutebtn2.activeSelf && !menu.mutebtn1.activeSelf);
 		menu.mute1();
 		Assert.False(AudioListener.pause);
+		Assert.True(menu.mute.enabled);
 		Assert.True(menu.mutebtn1.activeSelf && !menu.mutebtn2.activeSelf);
 
 		// soundOn turns the sound off: the names are inverted.
