@@ -44,7 +44,7 @@ public class playerEnter : MonoBehaviour {
     {
         // picked is never cleared in this code, so once any patient is picked this trigger keeps
         // counting on later entries.
-        if ((pickup1.picked||pickup1.patientPicked) && coll.gameObject.tag == "Player")
+        if (pickup1.picked||pickup1.patientPicked)
         {
             if (coll.gameObject.tag == "Player")
             {
@@ -91,49 +91,49 @@ public class playerEnter : MonoBehaviour {
                         PlayerPrefs.SetInt("levelScore4", counter4);
                     }
                 }
-            }
 
-            if (Levels.checklevel == 5)
-            {
-                counter5 = counter5 + 1;
-                Debug.Log("counters=" + counter5);
-                if (counter5 > PlayerPrefs.GetInt("levelScore5"))
+                if (Levels.checklevel == 5)
                 {
-                    PlayerPrefs.SetInt("levelScore5", counter5);
+                    counter5 = counter5 + 1;
+                    Debug.Log("counters=" + counter5);
+                    if (counter5 > PlayerPrefs.GetInt("levelScore5"))
+                    {
+                        PlayerPrefs.SetInt("levelScore5", counter5);
+                    }
                 }
-            }
-            if (Levels.checklevel == 6)
-            {
-                counter6 = counter6 + 1;
-                Debug.Log("counters=" + counter6);
-                if (counter6 > PlayerPrefs.GetInt("levelScore6"))
+                if (Levels.checklevel == 6)
                 {
-                    PlayerPrefs.SetInt("levelScore6", counter6);
+                    counter6 = counter6 + 1;
+                    Debug.Log("counters=" + counter6);
+                    if (counter6 > PlayerPrefs.GetInt("levelScore6"))
+                    {
+                        PlayerPrefs.SetInt("levelScore6", counter6);
+                    }
                 }
-            }
-            if (Levels.checklevel == 7)
-            {
-                counter7 = counter7 + 1;
-                Debug.Log("counters=" + counter7);
-                if (counter7 > PlayerPrefs.GetInt("levelScore7"))
+                if (Levels.checklevel == 7)
                 {
-                    PlayerPrefs.SetInt("levelScore7", counter7);
+                    counter7 = counter7 + 1;
+                    Debug.Log("counters=" + counter7);
+                    if (counter7 > PlayerPrefs.GetInt("levelScore7"))
+                    {
+                        PlayerPrefs.SetInt("levelScore7", counter7);
+                    }
                 }
-            }
-            if (Levels.checklevel == 8)
-            {
-                counter8 = counter8 + 1;
-                Debug.Log("counters=" + counter8);
-                if (counter8 > PlayerPrefs.GetInt("levelScore8"))
+                if (Levels.checklevel == 8)
                 {
-                    PlayerPrefs.SetInt("levelScore8", counter8);
+                    counter8 = counter8 + 1;
+                    Debug.Log("counters=" + counter8);
+                    if (counter8 > PlayerPrefs.GetInt("levelScore8"))
+                    {
+                        PlayerPrefs.SetInt("levelScore8", counter8);
+                    }
                 }
+                // isEnter is hidden until playerExit re-enables it, so the hospital stays closed while
+                // leaving.
+                isEnter.SetActive(false);
+                checkCounter = true;
+                Debug.Log("Player Enter");
             }
-            // isEnter is hidden until playerExit re-enables it, so the hospital stays closed while
-            // leaving.
-            isEnter.SetActive(false);
-            checkCounter = true;
-            Debug.Log("Player Enter");
 
         }
         
