@@ -15,7 +15,7 @@ public class patient : MonoBehaviour {
     {
         // Start runs on the first frame this component is enabled, so hidePatient controls when
         // the spawn happens; it spawns once per enable.
-        patientClone = Instantiate(patient1, patientPosition.position, patientPosition.rotation) as Rigidbody;
+        patientClone = Instantiate(patient1, patientPosition.position, patientPosition.rotation);
     }
 
     // Update is called once per frame

@@ -72,8 +72,8 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
-		public const float Deg2Rad = (float)System.Math.PI / 180;
-		public const float Rad2Deg = 180 / (float)System.Math.PI;
+		public const float Deg2Rad = System.MathF.PI / 180;
+		public const float Rad2Deg = 180 / System.MathF.PI;
 
 		public static float Clamp(float value, float min, float max) { return System.Math.Clamp(value, min, max); }
 		public static float Min(float a, float b) { return System.Math.Min(a, b); }
