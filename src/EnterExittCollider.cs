@@ -17,7 +17,7 @@ public class EnterExittCollider : MonoBehaviour
 		public static bool Exit;
 	public float speed1;
 	/// <summary>
-	/// Static, so Rotation and other scripts can read it. Start sets it back to 0 for each run.
+	/// Static, so it keeps its value across scene loads; Start sets it back to 0 for each run.
 	/// </summary>
 	public static float speed2;
 	public static float speed3;

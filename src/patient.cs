@@ -14,7 +14,7 @@ public class patient : MonoBehaviour {
     void Start()
     {
         // Start runs on the first frame this component is enabled, so hidePatient controls when
-        // the spawn happens; it spawns once per enable.
+        // the spawn happens; Start runs only once, so it spawns once.
         patientClone = Instantiate(patient1, patientPosition.position, patientPosition.rotation);
     }
 

@@ -42,8 +42,8 @@ public class playerEnter : MonoBehaviour {
 
     void OnTriggerEnter(Collider coll)
     {
-        // picked is never cleared in this code, so once any patient is picked this trigger keeps
-        // counting on later entries.
+        // picked stays set until EnterExittCollider hides the pickup notices 5 seconds after a
+        // pickup, so until then this trigger also counts without patientPicked.
         if (pickup1.picked||pickup1.patientPicked)
         {
             if (coll.gameObject.tag == "Player")
